@@ -21,6 +21,7 @@ namespace ALLEREN
         private String oldAllMeshName = "";
         public static String allMeshName = "";
         public static String maxFilePath = "C:\\";
+        public static String materialUrl = "https://www.vendor.example/materials";
         public static String jsonData = "";
         public TabPage tabPage3AR;
         private GroupBox groupBox9;
@@ -235,7 +236,7 @@ namespace ALLEREN
            
             WebClient webClient = new WebClient();
             webClient.Encoding = System.Text.Encoding.UTF8;
-            var request = (HttpWebRequest)WebRequest.Create("https://www.vendor.example/materials");
+            var request = (HttpWebRequest)WebRequest.Create(materialUrl);
             request.MaximumAutomaticRedirections = 10;
             request.AllowAutoRedirect = true;
             HttpWebResponse response = (HttpWebResponse)request.GetResponse();
@@ -341,10 +342,9 @@ namespace ALLEREN
                     // rebuilt. A duplicate name shares one entry.
                     if (!this.exportData.ContainsKey((object)strArray2[0]))
                     {
-                        // A new entry built from a colour gets the four parts joined with "|". The
-                        // "#" prefix is added only when an existing empty entry is filled.
+                        // A new entry built from a colour stores it as "#r|g|b|a", like every other colour.
                         if (strArray2.Length > 1)
-                            this.exportData.Add((object)strArray2[0], (object)new MaterialItem(strArray2[0], strArray2[1] + "|" + strArray2[2] + "|" + strArray2[3] + "|" + strArray2[4]));
+                            this.exportData.Add((object)strArray2[0], (object)new MaterialItem(strArray2[0], "#" + strArray2[1] + "|" + strArray2[2] + "|" + strArray2[3] + "|" + strArray2[4]));
                         else
                             this.exportData.Add((object)strArray2[0], (object)new MaterialItem(strArray2[0], ""));
                     }
@@ -633,7 +633,7 @@ namespace ALLEREN
                     {
                         for (int index2 = 0; index2 < this.generalLB.Items.Count; ++index2)
                         {
-                            if (((ComboboxItem)this.generalLB.Items[index2]).Value == this.allData.items[index].parent_id)
+                            if ((String)((ComboboxItem)this.generalLB.Items[index2]).Value == this.allData.items[index].parent_id)
                             {
                                 this.generalLB.SelectedIndex = index2;
                                 break;
