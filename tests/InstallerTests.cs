@@ -18,12 +18,16 @@ public class InstallerTests : IDisposable
 
     [DllImport("libc")]
     static extern int symlink(string target, string link);
+    [DllImport("libc")]
+    static extern int rmdir(string path);
 
     public InstallerTests()
     {
         Directory.CreateDirectory(Payload + "/maps");
         File.WriteAllText(Payload + "/ALLEREN.ms", "new");
         File.WriteAllText(Payload + "/maps/wood.png", "wood");
+        // The file dialog starts in "C:\\", which Mono looks up as a folder of that name.
+        Directory.CreateDirectory("C:\\");
         Directory.CreateDirectory(tmp + "/Max");
         File.WriteAllText(tmp + "/Max/3dsmax.exe", "");
         window.Show();
@@ -33,6 +37,7 @@ public class InstallerTests : IDisposable
     {
         window.Dispose();
         File.Delete(Link2020);
+        rmdir("C:\\");
         foreach (string dir in new[] { AppDomain.CurrentDomain.BaseDirectory + "code", "C:", tmp })
             if (Directory.Exists(dir)) Directory.Delete(dir, true);
     }

@@ -27,13 +27,19 @@ static class Ui
     /// <summary>Runs action; each dialog it opens gets the next answer, from a Forms timer.</summary>
     public static void Answer(Action action, params Action<Form>[] answers)
     {
-        var handled = new HashSet<Form>(Application.OpenForms.Cast<Form>().Where(f => f.Visible));
+        var before = new HashSet<Form>(Application.OpenForms.Cast<Form>().Where(f => f.Visible));
+        var handled = new HashSet<Form>(before);
         var queue = new Queue<Action<Form>>(answers);
         bool unexpected = false;
+        int ticks = 0;
         using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
         {
             timer.Tick += (s, e) =>
             {
+                // After ten seconds every dialog still open is closed, so that no run hangs.
+                if (++ticks > 100)
+                    foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && !before.Contains(f)).ToList())
+                    { unexpected = true; open.Close(); }
                 Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Modal && !handled.Contains(f));
                 if (dialog == null) return;
                 handled.Add(dialog);
