@@ -46,8 +46,9 @@ namespace DalvoLio
                     {
                         // LParam packs screen coordinates with x in the low 16 bits and y in the
                         // high 16 bits. Point(int) splits them the same way, and PointToClient
-                        // then makes them relative to the form.
-                        Point vPoint = new Point(m.LParam.ToInt32());
+                        // then makes them relative to the form. A 64-bit process may hand the
+                        // packed value zero-extended, so only its low 32 bits are taken.
+                        Point vPoint = new Point(unchecked((int)m.LParam.ToInt64()));
                         vPoint = PointToClient(vPoint);
                         // A 10-pixel band along each edge is mapped to the matching resize hit
                         // code: 13/12/14 for top-left, top and top-right, 10/11 for left and
