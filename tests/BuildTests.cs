@@ -5,7 +5,7 @@ using ALLEREN;
 using DalvoLio;
 using Xunit;
 
-public class BuildTests
+public class BuildTests : IClassFixture<CatalogueServer>
 {
     [Fact]
     public void BothFormsCanBeCreated()

@@ -11,6 +11,7 @@ using System.Reflection;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Json;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using ALLEREN;
 using Xunit;
@@ -44,6 +45,7 @@ public class PluginTests : IClassFixture<CatalogueServer>, IDisposable
 {
     const string OakId = "5f2a9c1e7b3d4a6f8e0c1c01", SteelId = "5f2a9c1e7b3d4a6f8e0c1c03";
     readonly string tmp = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+    readonly List<int> threads = new List<int>();
     MainForm form;
 
     public PluginTests()
@@ -76,6 +78,7 @@ public class PluginTests : IClassFixture<CatalogueServer>, IDisposable
     {
         form = new MainForm();
         form.Show();
+        List("meshLB").SelectedIndexChanged += (s, e) => threads.Add(Thread.CurrentThread.ManagedThreadId);
         if (meshes == null) return;
         MainForm.allMeshName = meshes;
         Ui.WaitFor(() => List("meshLB").SelectedIndex == 0);
@@ -89,10 +92,10 @@ public class PluginTests : IClassFixture<CatalogueServer>, IDisposable
     static void Pick(ListBox list, String text) { list.SelectedIndex = Array.IndexOf(Texts(list), text); }
     static String Selected(ListBox list) { return ((ComboboxItem)list.SelectedItem).Text; }
 
-    String Image(String name)
+    String Image(String name, int size = 4)
     {
         String path = Path.Combine(tmp, name);
-        using (var bitmap = new Bitmap(4, 4)) bitmap.Save(path, ImageFormat.Png);
+        using (var bitmap = new Bitmap(size, size)) bitmap.Save(path, ImageFormat.Png);
         return path;
     }
 
@@ -114,12 +117,17 @@ public class PluginTests : IClassFixture<CatalogueServer>, IDisposable
         Assert.Equal(new[] { "Wood", "Metal", "Stone" }, Texts(List("generalLB")));
         typeof(MainForm).GetMethod("setJsonData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
         Assert.Equal("{\"version\":\"1.4\" , \"items\":[]}", MainForm.jsonData);
+        String url = MainForm.materialUrl;
+        MainForm.materialUrl = "http://127.0.0.1:1/materials";
+        try { Ui.Answer(() => new MainForm().Dispose(), Ui.Press("OK")); }
+        finally { MainForm.materialUrl = url; }
     }
 
     [Fact]
     public void MeshesArriveThroughAllMeshName()
     {
         Start("Box01|||200|||10|||10|||255;;Plane01;;Box01");
+        Assert.Equal(new[] { Thread.CurrentThread.ManagedThreadId }, threads.Distinct());
         Assert.Equal(new[] { "Box01", "Plane01", "Box01" }, Texts(List("meshLB")));
         var items = Json();
         Assert.Equal(2, items.Count);
@@ -190,7 +198,7 @@ public class PluginTests : IClassFixture<CatalogueServer>, IDisposable
         Start("Box01|||200|||10|||10|||255;;Plane01");
         List("meshLB").SelectedIndex = 1;
         Pick(List("generalLB"), "Wood");
-        String texture = Image("wood.png"), normal = Image("normal.jpg");
+        String texture = Image("wood.png"), normal = Image("normal.png", 8);
         Ui.Answer(() => form.textureBT.PerformClick(), Ui.Open(texture));
         PickFile("normalPB", normal);
         form.exportBtn.PerformClick();
@@ -202,5 +210,11 @@ public class PluginTests : IClassFixture<CatalogueServer>, IDisposable
         Assert.Equal(".png", Path.GetExtension(textureName));
         Assert.Equal(File.ReadAllBytes(normal), File.ReadAllBytes(copiedNormal));
         Assert.Equal("#200|10|10|255", items["Box01"].texturePath);
+        // A second export in the next second must not reuse the first one's names.
+        long next = long.Parse(Path.GetFileNameWithoutExtension(textureName)) + 1;
+        Ui.WaitFor(() => (DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalSeconds >= next);
+        form.exportBtn.PerformClick();
+        Assert.Equal(File.ReadAllBytes(texture), File.ReadAllBytes(Json()["Plane01"].texturePath));
+        Assert.Equal(File.ReadAllBytes(normal), File.ReadAllBytes(Json()["Plane01"].normalPath));
     }
 }

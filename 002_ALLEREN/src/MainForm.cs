@@ -101,7 +101,7 @@ namespace ALLEREN
             }
             catch (Exception e)
             {
-              
+                int num = (int)MessageBox.Show(e.Message);
             }
 
         }
@@ -274,12 +274,13 @@ namespace ALLEREN
         }
 
         /// <summary>
-        /// Polls allMeshName once a second. AutoReset keeps it repeating for the life of the
-        /// process.
+        /// Polls allMeshName once a second, on the form's own thread. AutoReset keeps it repeating
+        /// for the life of the process.
         /// </summary>
         private void SetTimer()
         {
             System.Timers.Timer timer = new System.Timers.Timer(1000.0);
+            timer.SynchronizingObject = this;
             timer.Elapsed += new ElapsedEventHandler(this.OnTimedEvent);
             timer.AutoReset = true;
             timer.Enabled = true;
@@ -701,11 +702,17 @@ namespace ALLEREN
         {
             String output =Path.GetDirectoryName(maxFilePath) + "\\output\\";
             Directory.CreateDirectory(output);
-            // Names start at the current Unix time in seconds and are incremented once per file,
-            // so names never repeat within one export. For example, 1700000000.png, then
-            // 1700000001.jpg.
+            // Names start at the current Unix time in seconds, or past the highest number an earlier
+            // export left in the folder, and are incremented once per file, so names never repeat.
+            // For example, 1700000000.png, then 1700000001.jpg.
             TimeSpan timeSpan = DateTime.UtcNow - new DateTime(1970, 1, 1);
             int secondsSinceEpoch = (int)timeSpan.TotalSeconds;
+            foreach (String file in Directory.GetFiles(output))
+            {
+                int number;
+                if (int.TryParse(Path.GetFileNameWithoutExtension(file), out number) && number >= secondsSinceEpoch)
+                    secondsSinceEpoch = number + 1;
+            }
             foreach (String k in exportData.Keys)
             {
                 Console.WriteLine("exportBtn_Click C#");
