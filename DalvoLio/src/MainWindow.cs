@@ -10,7 +10,7 @@ namespace DalvoLio
 {
     public partial class MainWindow : Form
     {
-        #region##drag the form#region
+        #region drag the form
         public const int WM_NCLBUTTONDOWN = 0xA1;
         public const int HT_CAPTION = 0x2;
 
@@ -67,7 +67,7 @@ namespace DalvoLio
                         if (vPoint.X <= 10)
                             m.Result = (IntPtr)10;
                         else if (vPoint.X < (Size.Width - 10))
-                            m.Result = (IntPtr)2;
+                            m.Result = (IntPtr)HT_CAPTION;
                         else
                             m.Result = (IntPtr)11;
                         else
@@ -113,7 +113,7 @@ namespace DalvoLio
         //<=========find 3dsmax path in other folder==================>
         OpenFileDialog fileDialog = new OpenFileDialog();
         //**********************NNGUWX**********************************************
-        Hashtable languages = new System.Collections.Hashtable();
+        Hashtable languages = new Hashtable();
 
         string currentLanguage = "Tiếng Việt";
         /// <summary>
@@ -388,7 +388,7 @@ namespace DalvoLio
 
         private void ComboBoxLanguage_SelectedIndexChanged(object sender, EventArgs e)
         {
-            currentLanguage = comboBoxLanguage.SelectedItem.ToString(); ;
+            currentLanguage = comboBoxLanguage.SelectedItem.ToString();
             // Only the two known names change the background. Tooltips are refreshed either way.
             if (currentLanguage.CompareTo("English") == 0)
                 BackgroundImage = DalvoLio.Properties.Resources.background_eng;
