@@ -101,7 +101,7 @@ namespace ALLEREN
             }
             catch (Exception e)
             {
-                int num = (int)MessageBox.Show(e.Message);
+                MessageBox.Show(e.Message);
             }
 
         }
@@ -190,14 +190,14 @@ namespace ALLEREN
         /// </summary>
         private int GetRowCount(int total)
         {
-            int num = total / 5;
+            int rowCount = total / 5;
             if (total < 5)
-                num = 1;
+                rowCount = 1;
             // The total > 5 test leaves exactly 5 as one row. Below 5 is already forced to 1
             // above.
             if (total > 5 && total % 5 != 0)
-                ++num;
-            return num;
+                ++rowCount;
+            return rowCount;
         }
 
         private void btnAssignMat_MouseEnter(object sender, EventArgs e)
@@ -224,7 +224,7 @@ namespace ALLEREN
             if (e.Button != MouseButtons.Right)
                 return;
             Clipboard.SetText("__3AR_Mat__");
-            int num = (int)MessageBox.Show(ALLEREN.Properties.Resources.ExportDoorPartsMouseDownTooltip);
+            MessageBox.Show(ALLEREN.Properties.Resources.ExportDoorPartsMouseDownTooltip);
         }
 
         /// <summary>
@@ -234,8 +234,6 @@ namespace ALLEREN
         private void getAllMaterial()
         {
            
-            WebClient webClient = new WebClient();
-            webClient.Encoding = System.Text.Encoding.UTF8;
             var request = (HttpWebRequest)WebRequest.Create(materialUrl);
             request.MaximumAutomaticRedirections = 10;
             request.AllowAutoRedirect = true;
@@ -253,7 +251,7 @@ namespace ALLEREN
             DataContractJsonSerializer jsonSerializer = new DataContractJsonSerializer(typeof(AllData));
             Byte[] jsonDataBytes = Encoding.UTF8.GetBytes(json);
             MemoryStream memoryStream = new MemoryStream(jsonDataBytes);
-            allData = (AllData)jsonSerializer.ReadObject((Stream)memoryStream);
+            allData = (AllData)jsonSerializer.ReadObject(memoryStream);
 
             //General Material
             this.generalLB.DisplayMember = "Text";
@@ -268,7 +266,7 @@ namespace ALLEREN
                     ComboboxItem comboboxItem = new ComboboxItem();
                     comboboxItem.Text = allData.items[index].name;
                     comboboxItem.Value = allData.items[index].id;
-                    this.generalLB.Items.Add((object)comboboxItem);
+                    this.generalLB.Items.Add(comboboxItem);
                 }
             }
         }
@@ -297,22 +295,16 @@ namespace ALLEREN
                 // "name|||r|||g|||b|||a", or just "name" when no colour comes with it. For
                 // example, "Box01|||200|||10|||10|||255;;Plane01" gives two meshes, and only Box01
                 // has a colour.
-                String[] strArray1 = MainForm.allMeshName.Split(new String[1]
+                String[] meshEntries = MainForm.allMeshName.Split(new String[] { ";;" }, StringSplitOptions.RemoveEmptyEntries);
+                for (int index = 0; index < meshEntries.Length; ++index)
                 {
-          ";;"
-                }, StringSplitOptions.RemoveEmptyEntries);
-                for (int index = 0; index < strArray1.Length; ++index)
-                {
-                    String[] strArray2 = strArray1[index].Split(new String[1]
-                    {
-            "|||"
-                    }, StringSplitOptions.RemoveEmptyEntries);
+                    String[] meshFields = meshEntries[index].Split(new String[] { "|||" }, StringSplitOptions.RemoveEmptyEntries);
                     // The length test keeps name-only entries from reaching indexes 1 to 4. A path
                     // the user already chose or coloured is never overwritten, because only an
                     // empty texturePath is filled.
-                    if (this.exportData.ContainsKey((object)strArray2[0]) && ((MaterialItem)this.exportData[(object)strArray2[0]]).texturePath == "" && strArray2.Length > 1)
+                    if (this.exportData.ContainsKey(meshFields[0]) && ((MaterialItem)this.exportData[meshFields[0]]).texturePath == "" && meshFields.Length > 1)
                     {
-                        ((MaterialItem)this.exportData[(object)strArray2[0]]).texturePath = "#" + strArray2[1] + "|" + strArray2[2] + "|" + strArray2[3] + "|" + strArray2[4];
+                        ((MaterialItem)this.exportData[meshFields[0]]).texturePath = "#" + meshFields[1] + "|" + meshFields[2] + "|" + meshFields[3] + "|" + meshFields[4];
                         this.setJsonData();
                     }
                 }
@@ -325,33 +317,27 @@ namespace ALLEREN
                 this.meshLB.Items.Clear();
                 this.detailLB.DisplayMember = "Text";
                 this.detailLB.ValueMember = "Value";
-                string[] strArray1 = MainForm.allMeshName.Split(new string[1]
+                string[] meshEntries = MainForm.allMeshName.Split(new string[] { ";;" }, StringSplitOptions.RemoveEmptyEntries);
+                for (int index = 0; index < meshEntries.Length; ++index)
                 {
-          ";;"
-                }, StringSplitOptions.RemoveEmptyEntries);
-                for (int index = 0; index < strArray1.Length; ++index)
-                {
-                    string[] strArray2 = strArray1[index].Split(new string[1]
-                    {
-            "|||"
-                    }, StringSplitOptions.RemoveEmptyEntries);
+                    string[] meshFields = meshEntries[index].Split(new string[] { "|||" }, StringSplitOptions.RemoveEmptyEntries);
                     ComboboxItem comboboxItem = new ComboboxItem();
-                    comboboxItem.Text = strArray2[0];
-                    comboboxItem.Value = (object)strArray2[0];
-                    this.meshLB.Items.Add((object)comboboxItem);
+                    comboboxItem.Text = meshFields[0];
+                    comboboxItem.Value = meshFields[0];
+                    this.meshLB.Items.Add(comboboxItem);
                     // exportData is keyed by mesh name, so settings survive the list being
                     // rebuilt. A duplicate name shares one entry.
-                    if (!this.exportData.ContainsKey((object)strArray2[0]))
+                    if (!this.exportData.ContainsKey(meshFields[0]))
                     {
                         // A new entry built from a colour stores it as "#r|g|b|a", like every other colour.
-                        if (strArray2.Length > 1)
-                            this.exportData.Add((object)strArray2[0], (object)new MaterialItem(strArray2[0], "#" + strArray2[1] + "|" + strArray2[2] + "|" + strArray2[3] + "|" + strArray2[4]));
+                        if (meshFields.Length > 1)
+                            this.exportData.Add(meshFields[0], new MaterialItem(meshFields[0], "#" + meshFields[1] + "|" + meshFields[2] + "|" + meshFields[3] + "|" + meshFields[4]));
                         else
-                            this.exportData.Add((object)strArray2[0], (object)new MaterialItem(strArray2[0], ""));
+                            this.exportData.Add(meshFields[0], new MaterialItem(meshFields[0], ""));
                     }
-                    else if (((MaterialItem)this.exportData[(object)strArray2[0]]).texturePath == "" && strArray2.Length > 1)
+                    else if (((MaterialItem)this.exportData[meshFields[0]]).texturePath == "" && meshFields.Length > 1)
                     {
-                        ((MaterialItem)this.exportData[(object)strArray2[0]]).texturePath = "#" + strArray2[1] + "|" + strArray2[2] + "|" + strArray2[3] + "|" + strArray2[4];
+                        ((MaterialItem)this.exportData[meshFields[0]]).texturePath = "#" + meshFields[1] + "|" + meshFields[2] + "|" + meshFields[3] + "|" + meshFields[4];
                         this.setJsonData();
                     }
                 }
@@ -388,7 +374,7 @@ namespace ALLEREN
                     ComboboxItem comboboxItem = new ComboboxItem();
                     comboboxItem.Text = this.allData.items[index].name;
                     comboboxItem.Value = this.allData.items[index].id;
-                    this.detailLB.Items.Add((object)comboboxItem);
+                    this.detailLB.Items.Add(comboboxItem);
                 }
             }
             this.detailLB.Refresh();
@@ -400,12 +386,12 @@ namespace ALLEREN
             this.panel1.Enabled = true;
             try
             {
-                ((MaterialItem)this.exportData[(object)((ComboboxItem)this.meshLB.SelectedItem).Value.ToString()]).materialKey = ((ComboboxItem)this.generalLB.SelectedItem).Value.ToString();
+                ((MaterialItem)this.exportData[((ComboboxItem)this.meshLB.SelectedItem).Value.ToString()]).materialKey = ((ComboboxItem)this.generalLB.SelectedItem).Value.ToString();
                 this.setJsonData();
             }
             catch (Exception ex)
             {
-                int num = (int)MessageBox.Show(ex.Message);
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -413,7 +399,7 @@ namespace ALLEREN
         {
             if (this.meshLB.SelectedItem == null || this.detailLB.SelectedItem == null)
                 return;
-            ((MaterialItem)this.exportData[(object)((ComboboxItem)this.meshLB.SelectedItem).Value.ToString()]).materialKey = ((ComboboxItem)this.detailLB.SelectedItem).Value.ToString();
+            ((MaterialItem)this.exportData[((ComboboxItem)this.meshLB.SelectedItem).Value.ToString()]).materialKey = ((ComboboxItem)this.detailLB.SelectedItem).Value.ToString();
             this.setJsonData();
         }
 
@@ -428,37 +414,37 @@ namespace ALLEREN
             this.texturePB.BackColor = Color.FromArgb(0, 255, 255, 255);
             this.generalLB.Enabled = true;
             this.detailLB.Enabled = true;
-            String materialKey = ((MaterialItem)this.exportData[(object)((ComboboxItem)this.meshLB.SelectedItem).Value.ToString()]).materialKey;
-            String texturePath = ((MaterialItem)this.exportData[(object)((ComboboxItem)this.meshLB.SelectedItem).Value.ToString()]).texturePath;
-            String inverseGlossy = ((MaterialItem)this.exportData[(object)((ComboboxItem)this.meshLB.SelectedItem).Value.ToString()]).inverseGlossy;
+            String materialKey = ((MaterialItem)this.exportData[((ComboboxItem)this.meshLB.SelectedItem).Value.ToString()]).materialKey;
+            String texturePath = ((MaterialItem)this.exportData[((ComboboxItem)this.meshLB.SelectedItem).Value.ToString()]).texturePath;
+            String inverseGlossy = ((MaterialItem)this.exportData[((ComboboxItem)this.meshLB.SelectedItem).Value.ToString()]).inverseGlossy;
 
-            String diffusePath = ((MaterialItem)this.exportData[(object)((ComboboxItem)this.meshLB.SelectedItem).Value.ToString()]).diffusePath;
-            String AOPath = ((MaterialItem)this.exportData[(object)((ComboboxItem)this.meshLB.SelectedItem).Value.ToString()]).AOPath;
-            String diffuseNumber = ((MaterialItem)this.exportData[(object)((ComboboxItem)this.meshLB.SelectedItem).Value.ToString()]).diffuseNumber;
+            String diffusePath = ((MaterialItem)this.exportData[((ComboboxItem)this.meshLB.SelectedItem).Value.ToString()]).diffusePath;
+            String AOPath = ((MaterialItem)this.exportData[((ComboboxItem)this.meshLB.SelectedItem).Value.ToString()]).AOPath;
+            String diffuseNumber = ((MaterialItem)this.exportData[((ComboboxItem)this.meshLB.SelectedItem).Value.ToString()]).diffuseNumber;
 
-            String displacePath = ((MaterialItem)this.exportData[(object)((ComboboxItem)this.meshLB.SelectedItem).Value.ToString()]).displacePath;
-            String normalPath = ((MaterialItem)this.exportData[(object)((ComboboxItem)this.meshLB.SelectedItem).Value.ToString()]).normalPath;
-            String bumpNumber = ((MaterialItem)this.exportData[(object)((ComboboxItem)this.meshLB.SelectedItem).Value.ToString()]).bumpNumber;
+            String displacePath = ((MaterialItem)this.exportData[((ComboboxItem)this.meshLB.SelectedItem).Value.ToString()]).displacePath;
+            String normalPath = ((MaterialItem)this.exportData[((ComboboxItem)this.meshLB.SelectedItem).Value.ToString()]).normalPath;
+            String bumpNumber = ((MaterialItem)this.exportData[((ComboboxItem)this.meshLB.SelectedItem).Value.ToString()]).bumpNumber;
 
-            String metallicPath = ((MaterialItem)this.exportData[(object)((ComboboxItem)this.meshLB.SelectedItem).Value.ToString()]).metallicPath;
-            String metallicNumber = ((MaterialItem)this.exportData[(object)((ComboboxItem)this.meshLB.SelectedItem).Value.ToString()]).metallicNumber;
+            String metallicPath = ((MaterialItem)this.exportData[((ComboboxItem)this.meshLB.SelectedItem).Value.ToString()]).metallicPath;
+            String metallicNumber = ((MaterialItem)this.exportData[((ComboboxItem)this.meshLB.SelectedItem).Value.ToString()]).metallicNumber;
 
-            String reflectionPath = ((MaterialItem)this.exportData[(object)((ComboboxItem)this.meshLB.SelectedItem).Value.ToString()]).reflectionPath;
-            String reflectionNumber = ((MaterialItem)this.exportData[(object)((ComboboxItem)this.meshLB.SelectedItem).Value.ToString()]).reflectionNumber;
+            String reflectionPath = ((MaterialItem)this.exportData[((ComboboxItem)this.meshLB.SelectedItem).Value.ToString()]).reflectionPath;
+            String reflectionNumber = ((MaterialItem)this.exportData[((ComboboxItem)this.meshLB.SelectedItem).Value.ToString()]).reflectionNumber;
 
-            String glossyPath = ((MaterialItem)this.exportData[(object)((ComboboxItem)this.meshLB.SelectedItem).Value.ToString()]).glossyPath;
-            String glossyNumber = ((MaterialItem)this.exportData[(object)((ComboboxItem)this.meshLB.SelectedItem).Value.ToString()]).glossyNumber;
+            String glossyPath = ((MaterialItem)this.exportData[((ComboboxItem)this.meshLB.SelectedItem).Value.ToString()]).glossyPath;
+            String glossyNumber = ((MaterialItem)this.exportData[((ComboboxItem)this.meshLB.SelectedItem).Value.ToString()]).glossyNumber;
 
-            String opacityPath = ((MaterialItem)this.exportData[(object)((ComboboxItem)this.meshLB.SelectedItem).Value.ToString()]).opacityPath;
-            String opacityNumber = ((MaterialItem)this.exportData[(object)((ComboboxItem)this.meshLB.SelectedItem).Value.ToString()]).opacityNumber;
+            String opacityPath = ((MaterialItem)this.exportData[((ComboboxItem)this.meshLB.SelectedItem).Value.ToString()]).opacityPath;
+            String opacityNumber = ((MaterialItem)this.exportData[((ComboboxItem)this.meshLB.SelectedItem).Value.ToString()]).opacityNumber;
 
-            String transmission = ((MaterialItem)this.exportData[(object)((ComboboxItem)this.meshLB.SelectedItem).Value.ToString()]).transmission;
-            String IOR = ((MaterialItem)this.exportData[(object)((ComboboxItem)this.meshLB.SelectedItem).Value.ToString()]).IOR;
+            String transmission = ((MaterialItem)this.exportData[((ComboboxItem)this.meshLB.SelectedItem).Value.ToString()]).transmission;
+            String IOR = ((MaterialItem)this.exportData[((ComboboxItem)this.meshLB.SelectedItem).Value.ToString()]).IOR;
 
-            String diffuseColor = ((MaterialItem)this.exportData[(object)((ComboboxItem)this.meshLB.SelectedItem).Value.ToString()]).diffuseColor;
+            String diffuseColor = ((MaterialItem)this.exportData[((ComboboxItem)this.meshLB.SelectedItem).Value.ToString()]).diffuseColor;
 
-            String tiling = ((MaterialItem)this.exportData[(object)((ComboboxItem)this.meshLB.SelectedItem).Value.ToString()]).tiling;
-            String tiling2 = ((MaterialItem)this.exportData[(object)((ComboboxItem)this.meshLB.SelectedItem).Value.ToString()]).tiling2;
+            String tiling = ((MaterialItem)this.exportData[((ComboboxItem)this.meshLB.SelectedItem).Value.ToString()]).tiling;
+            String tiling2 = ((MaterialItem)this.exportData[((ComboboxItem)this.meshLB.SelectedItem).Value.ToString()]).tiling2;
 
 
             if (diffusePath != "" && File.Exists(diffusePath))
@@ -590,8 +576,8 @@ namespace ALLEREN
             }else if (texturePath.StartsWith("#"))
             {
                 texturePB.Image = null;
-                String[] array = texturePath.Replace("#", "").Split('|');
-                texturePB.BackColor = Color.FromArgb(255, (int)Convert.ToDouble(array[0]), (int)Convert.ToDouble(array[1]), (int)Convert.ToDouble(array[2]));
+                String[] rgba = texturePath.Replace("#", "").Split('|');
+                texturePB.BackColor = Color.FromArgb(255, (int)Convert.ToDouble(rgba[0]), (int)Convert.ToDouble(rgba[1]), (int)Convert.ToDouble(rgba[2]));
             }
             else
             {
@@ -602,8 +588,8 @@ namespace ALLEREN
             if (diffuseColor.StartsWith("#"))
             {
                 diffuseColorPB.Image = null;
-                String[] array = diffuseColor.Replace("#", "").Split('|');
-                diffuseColorPB.BackColor = Color.FromArgb(255, (int)Convert.ToDouble(array[0]), (int)Convert.ToDouble(array[1]), (int)Convert.ToDouble(array[2]));
+                String[] rgba = diffuseColor.Replace("#", "").Split('|');
+                diffuseColorPB.BackColor = Color.FromArgb(255, (int)Convert.ToDouble(rgba[0]), (int)Convert.ToDouble(rgba[1]), (int)Convert.ToDouble(rgba[2]));
             }
             else
             {
